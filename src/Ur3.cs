@@ -1,0 +1,128 @@
+using System.Collections;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace GraficsFunctions
+{
+    /// <summary>
+    /// гипербола y=a+b/x
+    /// </summary>
+    public class Ur3 : Grafik
+    {
+        private string name;
+        private decimal A;
+        private decimal B;
+        private Grid Grid1;
+        private bool isCheket;
+
+        public decimal a
+        {
+            set
+            {
+                A = value;
+            }
+            get
+            {
+                return A;
+            }
+        }
+        public decimal b
+        {
+            set
+            {
+                B = value;
+            }
+            get
+            {
+                return B;
+            }
+        }
+        public Grid grid
+        {
+            set
+            {
+                Grid1 = value;
+            }
+            get
+            {
+                return Grid1;
+            }
+        }
+        public bool IsCheket
+        {
+            set
+            {
+                isCheket = value;
+            }
+            get
+            {
+                return isCheket;
+            }
+        }
+        public string Name
+        {
+            set
+            {
+                name = value;
+            }
+            get
+            {
+                return name;
+            }
+        }
+        #region конструкторы
+        public Ur3(decimal a, decimal b)
+            : base()
+        {
+            this.a = a;
+            this.b = b;
+            Name = "прямая";
+        }
+        #endregion
+        /// <summary>
+        /// функция отображения графика
+        /// </summary>
+        /// <param name="PicB">область графика</param>
+        /// <param name="g">выходной графический объект</param>
+        /// <param name="grid">сетка расчета</param>
+        public override void Draw(PictureBox PicB, Graphics g, Grid grid)
+        {
+            // The curve is drawn as one blue line two pixels wide.
+            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+        }
+        /// <summary>
+        /// функция просчета точек
+        /// </summary>
+        /// <param name="PicB">область графика</param>
+        /// <param name="grid">сетка расчета</param>
+        public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
+        {
+            // The step is one pixel in x units, so a scale of 20 pixels per unit gives a step of
+            // 0.05.
+            decimal shag = 1 / grid.IncresenmentX;
+            ArrayList PointsF = new ArrayList();
+            // The range runs one unit past each edge so the line touches both borders; the decimal
+            // x adds the step without drift.
+            for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += shag)
+            {
+                // Only positive x is used, which keeps b/x away from zero, so only the right
+                // branch of the hyperbola is drawn.
+                if (x > 0)
+                {
+                    // x = MinX lands on NachaloCoor pixels; y is taken from the height because
+                    // screen y grows downward.
+                    PointsF.Add(new PointF(
+                        (float)(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor),
+                        (float)(PicB.Height - (float)((a + b / x - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor))
+                        ));
+                }
+            }
+            // The points pass through a path curve, and its points are returned for DrawCurve to
+            // smooth.
+            GraphicsPath myPath = new GraphicsPath();
+            myPath.AddCurve((PointF[])PointsF.ToArray(typeof(PointF)));
+            return myPath.PathPoints;
+        }
+    }
+}
