@@ -24,6 +24,21 @@ namespace GraficsFunctions
         }
         private int n;//объём выборки
 
+        public Gistogramma(decimal[] pointsX)
+        {
+            this.pointsX = pointsX;
+            n = pointsX.Length;
+            if (P > 0)
+            {
+                // Counts per interval of width DeltaT from GetMinX(); the largest value falls in
+                // the last one.
+                Ni = new int[M];
+                decimal min = GetMinX(), width = DeltaT;
+                for (int i = 0; i < n; i++)
+                    Ni[Math.Min((int)((pointsX[i] - min) / width), Ni.Length - 1)]++;
+            }
+        }
+
         public decimal GetMaxX()
         {
             // An empty sample gives 0 rather than throwing.

@@ -30,8 +30,7 @@ namespace GraficsFunctions
 		public decimal el;
 
 		/// <summary>
-		/// skoX and skoY are only ever added to, never reset. A second GetUrN call on the same
-		/// instance keeps adding to the sums of the first.
+		/// skoX and skoY are set back to zero by GetGrafic before each fit.
 		/// </summary>
 		public decimal srx;
 		public decimal sry;
@@ -129,16 +128,16 @@ namespace GraficsFunctions
 		} // End Constructor.
 
 		/// <summary>
-		/// Sort reorders pointsX in place, which breaks the pairing with pointsY by index. Later
-		/// calls to GetInternalTable then pair each x with the wrong y.
+		/// The extremes come from a sorted copy, so pointsX and pointsY stay paired by index.
 		/// </summary>
 		public decimal GetMaxX()
 		{
 			// Returns 0 when there are no points, so 0 cannot be told apart from a real extreme.
 			if(pointsX.Count!=0)
 			{
-				pointsX.Sort();
-				return (decimal)pointsX[leght-1];
+				ArrayList sorted = new ArrayList(pointsX);
+				sorted.Sort();
+				return (decimal)sorted[leght-1];
 			}
 			else return 0;
 		}
@@ -147,22 +146,20 @@ namespace GraficsFunctions
 		{
 			if(pointsX.Count!=0)
 			{
-				pointsX.Sort();
-				return (decimal)pointsX[0];
+				ArrayList sorted = new ArrayList(pointsX);
+				sorted.Sort();
+				return (decimal)sorted[0];
 			}
 			else return 0;
 		}
 
-		/// <summary>
-		/// Sorting pointsY in place has the same effect on the pairing as sorting pointsX in
-		/// GetMaxX.
-		/// </summary>
 		public decimal GetMaxY()
 		{
 			if(pointsY.Count!=0)
 			{
-				pointsY.Sort();
-				return (decimal)pointsY[leght-1];
+				ArrayList sorted = new ArrayList(pointsY);
+				sorted.Sort();
+				return (decimal)sorted[leght-1];
 			}
 			else return 0;
 		}
@@ -171,8 +168,9 @@ namespace GraficsFunctions
 		{
 			if(pointsY.Count!=0)
 			{
-				pointsY.Sort();
-				return (decimal)pointsY[0];
+				ArrayList sorted = new ArrayList(pointsY);
+				sorted.Sort();
+				return (decimal)sorted[0];
 			}
 			else return 0;
 		}
@@ -183,9 +181,15 @@ namespace GraficsFunctions
 			// параметризация данных:
 			switch (urav)
 			{
-				// The linear form uses the table as it is. Any earlier transform left in
-				// ValuesTable stays there, because this case does not rebuild from the raw points.
+				// The linear form rebuilds the raw rows from the points, as the other cases rebuild
+				// theirs.
 				case "y=a+b*x":
+					ValuesTable.Rows.Clear();
+					for(int i0=0;i0<pointsX.Count;i0++)
+					{
+						decimal x0=(decimal)pointsX[i0], y0=(decimal)pointsY[i0];
+						ValuesTable.Rows.Add(x0, y0, x0*x0, x0*y0, y0*y0);
+					}
 					internalTable = ValuesTable;
 					break;
 				// 1/y = a + b*x, so Y = 1/y. A zero y only shows a message and then writes 0 into
@@ -605,8 +609,7 @@ namespace GraficsFunctions
 			pr = new Praymaya(1, 1);
 			try
 			{
-				GetInternalTable("y=a+b*x");
-				GetStatLinPar();
+				GetGrafic("y=a+b*x");
 				pr = new Praymaya(this.a, this.b);
 			}
 			catch
@@ -618,8 +621,7 @@ namespace GraficsFunctions
 
 		public Giperbola GetGiperbola()
 		{
-			GetInternalTable("y=a+b/x");
-			GetStatLinPar();
+			GetGrafic("y=a+b/x");
 			return(new Giperbola(a,b));
 		}
 
@@ -645,8 +647,7 @@ namespace GraficsFunctions
 			S = Math.Pow( ((double) SummaY2 - (double) a * (double) SummaY - (double) b * (double) SummaXY)/ (n-2),0.5);
 
 			// sigX and sigY come from the raw-table pass in GetUrN, not from the transformed
-			// table. GetPraymaya and GetGiperbola never set them, so Vl and F keep earlier values
-			// there.
+			// table.
 			Vl = Math.Abs( b * sigX / sigY );
 			F = Math.Pow((double) sigY,2) / Math.Pow(S,2);
 		}
@@ -657,6 +658,10 @@ namespace GraficsFunctions
 		public Grafik GetGrafic(string grafikName)
 		{
 			Grafik gr = new Ur1(1 , 1);
+			// Every fit starts from the raw points, with skoX and skoY at zero.
+			skoX = 0;
+			skoY = 0;
+			GetInternalTable("y=a+b*x");
 			switch(grafikName)
 			{
 				case "y=a+b*x":
@@ -718,9 +723,8 @@ namespace GraficsFunctions
 
 		private Ur1 GetUr1()
 		{
-			// These means and deviations are computed before GetInternalTable, so they describe
-			// whatever ValuesTable holds at that moment. That is the raw data on the first call
-			// and the previous transform after that.
+			// GetGrafic rebuilds the raw table first, so these means and deviations describe the
+			// raw data.
 			srx = SummaX / n;				//'математическое ожидание признака "х" (СР.ЗН Х)
 			sry = SummaY / n;				// математическое ожидание признака "у" (СР.ЗН У)
 

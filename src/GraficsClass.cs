@@ -153,8 +153,8 @@ namespace GraficsFunctions
                     Yvozvrat = 0;
                 // The shift is clamped so the labels do not leave the picture when zero is far
                 // above the view.
-                if (-Yvozvrat > PicB.Width)
-                    Yvozvrat = -(PicB.Width - 30);
+                if (-Yvozvrat > PicB.Height)
+                    Yvozvrat = -(PicB.Height - 30);
 
                 g.DrawLine(new Pen(Color.Black), Convert.ToSingle(i + NachaloCoor), 0, Convert.ToSingle(i + NachaloCoor),PicB.Height);
                 g.DrawString(CsisloX.ToString(),new Font("Arial", 12, FontStyle.Bold), new SolidBrush(Color.Red), Convert.ToSingle(i + NachaloCoor - 8), (PicB.Height - Convert.ToSingle(NachaloCoor) + Yvozvrat));
@@ -182,8 +182,8 @@ namespace GraficsFunctions
                 if (Xvozvrat > 0)
                     Xvozvrat = 0;
                 // The clamp keeps the labels inside the picture when zero lies far to the right.
-                if (-Xvozvrat > PicB.Height-15)
-                    Xvozvrat = -(PicB.Height - 30);
+                if (-Xvozvrat > PicB.Width-15)
+                    Xvozvrat = -(PicB.Width - 30);
 
                 g.DrawLine(new Pen(Color.Black), 0, PicB.Height - Convert.ToSingle(i + NachaloCoor), PicB.Width, PicB.Height - Convert.ToSingle(i + NachaloCoor));
                 g.DrawString(CsisloY.ToString(), new Font("Arial", 12, FontStyle.Bold), new SolidBrush(Color.Blue), 0 - Xvozvrat - 2, PicB.Height - Convert.ToSingle(i + NachaloCoor) - 8);
