@@ -105,24 +105,8 @@ namespace GraficsFunctions
 				y2Column.ReadOnly = true;
 				ValuesTable.Columns.Add(y2Column);
 
-			// Each row holds the raw pair and its products. The five Summa properties add up these
-			// columns for the normal equations. Example: x=2, y=3 gives x^2=4, x*y=6, y^2=9.
-			int i1=0;
-			DataRow row;
-			// Unboxing each element as decimal requires PointGraficks.X and Y to be decimal; any
-			// other boxed type throws InvalidCastException here.
-			foreach(decimal o in pointsX)
-			{
-				row=ValuesTable.NewRow();
-				row["x"]=o;
-				row["y"]=pointsY[i1];
-				row["x^2"]=o*o;
-				row["x*y"]=o*(decimal)pointsY[i1];
-                row["y^2"] = (decimal)pointsY[i1] * (decimal)pointsY[i1];
-				ValuesTable.Rows.Add(row);
-				i1++;
-			}
-			n=i1;
+			GetInternalTable("y=a+b*x");
+			n=ValuesTable.Rows.Count;
 			//---------------------------------------------------------------------------------------------------------
 			//---------------------------------------------------------------------------------------------------------
 		} // End Constructor.
@@ -181,12 +165,14 @@ namespace GraficsFunctions
 			// параметризация данных:
 			switch (urav)
 			{
-				// The linear form rebuilds the raw rows from the points, as the other cases rebuild
-				// theirs.
+				// Each row holds the raw pair and its products. The five Summa properties add up these
+				// columns for the normal equations. Example: x=2, y=3 gives x^2=4, x*y=6, y^2=9.
 				case "y=a+b*x":
 					ValuesTable.Rows.Clear();
 					for(int i0=0;i0<pointsX.Count;i0++)
 					{
+						// Unboxing each element as decimal requires PointGraficks.X and Y to be
+						// decimal; any other boxed type throws InvalidCastException here.
 						decimal x0=(decimal)pointsX[i0], y0=(decimal)pointsY[i0];
 						ValuesTable.Rows.Add(x0, y0, x0*x0, x0*y0, y0*y0);
 					}
