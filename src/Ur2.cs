@@ -106,9 +106,9 @@ namespace GraficsFunctions
             // area; x is decimal, so the steps add up without drift.
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += shag)
             {
-                // Only x right of the pole at -a/b is used, so 1/(a+b*x) is never divided by zero;
-                // with b equal to 0, -a/b throws.
-                if (x > -a / b)
+                // Only x where a+b*x is above zero is used, so 1/(a+b*x) is never divided by zero;
+                // for b > 0 that is the side right of the pole at -a/b.
+                if (a + b * x > 0)
                 {
                     // x = MinX maps to NachaloCoor pixels; y is subtracted from the height because
                     // screen y grows downward.

@@ -106,9 +106,9 @@ namespace GraficsFunctions
             // decimal to avoid drift.
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += shag)
             {
-                // Only x right of -a/b is kept, so a+b*x is never zero there; with b equal to 0,
-                // -a/b throws.
-                if (x > -a/b) 
+                // Only x where a+b*x is above zero is kept, so it is never zero there; for b > 0
+                // that is the side right of -a/b.
+                if (a + b * x > 0) 
                 {
                     // x = MinX maps to NachaloCoor pixels; y is subtracted from the height because
                     // screen y grows downward.

@@ -106,9 +106,9 @@ namespace GraficsFunctions
             // decimal x keeps the steps exact.
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += shag)
             {
-                // Only x right of -b is kept, so b+x stays positive and the division never hits
-                // zero; for b = 2 the plot starts after x = -2.
-                if (x > -b ) 
+                // Only x where b+x has the sign of a is kept, so the division never hits zero;
+                // for a > 0 and b = 2 the plot starts after x = -2.
+                if (a * (b + x) > 0) 
                 {
                     // x = MinX maps to NachaloCoor pixels; y is taken from the height because
                     // screen y grows downward.

@@ -106,9 +106,9 @@ namespace GraficsFunctions
             // decimal to keep the steps exact.
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += shag)
             {
-                // Only x right of -b is kept, so the divisor b+x stays positive; for b = 3 the
+                // Only x where the divisor b+x has the sign of a is kept; for a > 0 and b = 3 the
                 // plot starts after x = -3.
-                if (x > -b) 
+                if (a * (b + x) > 0) 
                 {
                     // x = MinX maps to NachaloCoor pixels; y is subtracted from the height because
                     // screen y grows downward.

@@ -98,6 +98,27 @@ namespace GraficsFunctions.Tests
             Assert.Equal(200 - (ManagerTests.Forms[form].Item2(x) * 5 + 15), p.Y, 1);
         }
 
+        [Theory]
+        [InlineData("y=1/(a+b*x)", 0, 1, 0.5, -0.04)]
+        [InlineData("y=x/(a+b*x)", 1, 0, 2, -0.1)]
+        [InlineData("y=a/(b+x)", 0, 10, 12, -1)]
+        [InlineData("y=(a*x)/(b+x)", 1, 0, 10, -1)]
+        public void FittedCurveWithPoleRightOfDataPassesThroughData(string form, double p, double q, double r, double s)
+        {
+            // y = (p*x + q)/(r + s*x) at x = 1 … 8, with the pole beyond x = 8.
+            double[] xy = Enumerable.Range(1, 8).SelectMany(x => new[] { x, (p * x + q) / (r + s * x) }).ToArray();
+            GraficksManadger manager = ManagerTests.Manager(xy);
+            Grafik curve = manager.GetGrafic(form);
+            Grid grid = new Grid(manager.GetMinX(), manager.GetMaxX(), manager.GetMinY(), manager.GetMaxY());
+            PictureBox picture = Picture(600, 400);
+            Paint(picture, g => { grid.Draw(picture, g); curve.Draw(picture, g, grid); });
+
+            PointF[] points = (PointF[])ManagerTests.Member(curve, "GetPathPointsF", picture, grid);
+            float x4 = (float)(3 * grid.IncresenmentX + grid.NachaloCoor);
+            PointF near = points.Where((point, i) => i % 3 == 0).OrderBy(point => Math.Abs(point.X - x4)).First();
+            Assert.Equal(400 - ((xy[7] - (double)grid.MinY) * (double)grid.IncresenmentY + 15), near.Y, 2.0);
+        }
+
         [Fact]
         public void GivenCurvesDrawWithDashedOutlineAndShowParameters()
         {

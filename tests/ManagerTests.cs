@@ -53,7 +53,7 @@ namespace GraficsFunctions.Tests
                 : curve.GetType().GetMethod(name).Invoke(curve, args);
         }
 
-        static GraficksManadger Manager(params double[] xy)
+        internal static GraficksManadger Manager(params double[] xy)
         {
             PointGraficks[] points = new PointGraficks[xy.Length / 2];
             for (int i = 0; i < points.Length; i++)
