@@ -49,8 +49,13 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            Pen pen = new Pen(Color.Blue, 2);
-            g.DrawCurve(pen, GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            // The asymptote x = 0 lies at this pixel column; each branch is drawn on its own side.
+            float pole = (float)(grid.NachaloCoor - grid.MinX * grid.IncresenmentX);
+            using (Pen pen = new Pen(Color.Blue, 2))
+                foreach (PointF[] branch in new[] { points.Where(p => p.X < pole).ToArray(), points.Where(p => p.X > pole).ToArray() })
+                    if (branch.Length > 1)
+                        g.DrawCurve(pen, branch);
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
         {
@@ -58,6 +63,7 @@ namespace GraficsFunctions
             // column.
             decimal increment = (decimal)1 / grid.IncresenmentX;
             ArrayList points = new ArrayList();
+            ArrayList pointsLeft = new ArrayList();
             // Sampling starts and ends one data unit beyond the grid so the curve reaches the
             // picture edges.
             decimal x = grid.MinX - (decimal)1;
@@ -69,17 +75,22 @@ namespace GraficsFunctions
                     points.Add(new PointF(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor, (float)PicB.Height -
                         (float)((a + (b / x) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor)));
                 if (x < 0)
-                    points.Add(new PointF(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor, (float)PicB.Height -
+                    pointsLeft.Add(new PointF(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor, (float)PicB.Height -
                         (float)((a + (b / x) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor)));
                 x += increment;
             }
 
-            GraphicsPath path = new GraphicsPath();
-
-            // Points on both sides of x = 0 go into one curve, so the two branches are drawn
-            // joined across the asymptote.
-            path.AddCurve((PointF[])points.ToArray(typeof(PointF)));
-            return path.PathPoints;
+            // Each side of x = 0 is a curve of its own, so the two branches are not joined across
+            // the asymptote.
+            using (GraphicsPath path = new GraphicsPath())
+            {
+                if (pointsLeft.Count > 1)
+                    path.AddCurve((PointF[])pointsLeft.ToArray(typeof(PointF)));
+                path.StartFigure();
+                if (points.Count > 1)
+                    path.AddCurve((PointF[])points.ToArray(typeof(PointF)));
+                return path.PathPoints;
+            }
         }
     }
 }

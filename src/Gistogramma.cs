@@ -28,12 +28,12 @@ namespace GraficsFunctions
         {
             this.pointsX = pointsX;
             n = pointsX.Length;
-            if (P > 0)
+            if (n > 0)
             {
                 // Counts per interval of width DeltaT from GetMinX(); the largest value falls in
-                // the last one.
+                // the last one. A zero range puts every value in its one interval.
                 Ni = new int[M];
-                decimal min = GetMinX(), width = DeltaT;
+                decimal min = GetMinX(), width = P > 0 ? DeltaT : 1;
                 for (int i = 0; i < n; i++)
                     Ni[Math.Min((int)((pointsX[i] - min) / width), Ni.Length - 1)]++;
             }
@@ -102,8 +102,10 @@ namespace GraficsFunctions
         {
             get
             {
-                // If the range is zero, DeltaT is zero too and this division throws
-                // DivideByZeroException.
+                // If the range is zero, DeltaT is zero too: all values are equal and make one
+                // interval.
+                if (P == 0)
+                    return 1;
                 decimal sred = P / DeltaT;
                 int res = (int)sred;
                 // Rounds a positive quotient up, so a width of 5 over a range of 37 gives 8

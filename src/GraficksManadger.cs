@@ -259,21 +259,24 @@ namespace GraficsFunctions
 						i4++;
 					}
 					break;
-				// 1/y = 1/a + (b/a)*(1/x), so X = 1/x and Y = 1/y. A zero x throws
-				// DivideByZeroException, because no check is made on x here.
+				// 1/y = 1/a + (b/a)*(1/x), so X = 1/x and Y = 1/y. A zero x, like a zero y, only
+				// shows a message.
 				case "y=(a*x)/(b+x)":
 					ValuesTable.Rows.Clear();
 					int i5=0;
 					foreach(decimal o in pointsX)
 					{
 						decimal y1Temp=0;
+						decimal x1Temp=0;
 						row=ValuesTable.NewRow();
 						if((decimal)pointsY[i5]!=0) y1Temp = 1/((decimal)pointsY[i5]);
 						else MessageBox.Show("ошибка y не может быть =0");
-						row["x"]=1/o;
+						if(o!=0) x1Temp = 1/o;
+						else MessageBox.Show("ошибка х не может быть =0");
+						row["x"]=x1Temp;
 						row["y"]=y1Temp;
-						row["x^2"]=1/o * (1/o);
-						row["x*y"]=1/o * y1Temp;
+						row["x^2"]=x1Temp*x1Temp;
+						row["x*y"]=x1Temp*y1Temp;
                         row["y^2"] = y1Temp * y1Temp;
 						ValuesTable.Rows.Add(row);
 						i5++;
@@ -332,9 +335,8 @@ namespace GraficsFunctions
 						decimal y1Temp=0;
 						decimal xTemp=o;
 						row=ValuesTable.NewRow();
-						if((decimal)pointsY[i8]!=0) y1Temp = ((decimal)pointsY[i8]);
+						if((decimal)pointsY[i8]!=0) y1Temp = (decimal)( Math.Log( (double)(decimal)pointsY[i8])/Math.Log(10) );
 						else MessageBox.Show("ошибка y не может быть =0");
-						y1Temp = (decimal)( Math.Log( (double)(decimal)y1Temp)/Math.Log(10) );
 						row["x"]=xTemp;
 						row["y"]=y1Temp;
 						row["x^2"]=xTemp*xTemp;
@@ -344,8 +346,8 @@ namespace GraficsFunctions
 						i8++;
 					}
 					break;
-				// lg y = lg a + b*(1/x). Neither x nor y is checked here, so a zero x throws and a
-				// y of 0 or less gives a log the decimal cast cannot hold.
+				// lg y = lg a + b*(1/x). A zero x only shows a message; y is not checked, so a y of
+				// 0 or less gives a log the decimal cast cannot hold.
 				case "y=a*10^(b/x)":
 					ValuesTable.Rows.Clear();
 					int i9=0;
@@ -356,7 +358,8 @@ namespace GraficsFunctions
 						row=ValuesTable.NewRow();
 						y1Temp = (decimal)pointsY[i9];
 						y1Temp = (decimal)( Math.Log( (double)(decimal)y1Temp)/Math.Log(10) );
-						xTemp = 1/(decimal)xTemp;
+						if(xTemp!=0) xTemp = 1/(decimal)xTemp;
+						else MessageBox.Show("ошибка х не может быть =0");
 						row["x"]=xTemp;
 						row["y"]=y1Temp;
 						row["x^2"]=xTemp*xTemp;
@@ -385,20 +388,23 @@ namespace GraficsFunctions
 						i10++;
 					}
 					break;
-				// ln y = ln a + b*(1/x). A zero x throws in 1/o.
+				// ln y = ln a + b*(1/x). A zero x, like a zero y, only shows a message.
 				case "y=a*Exp(b/x)":
 					ValuesTable.Rows.Clear();
 					int i11=0;
 					foreach(decimal o in pointsX)
 					{
 						decimal y1Temp=0;
+						decimal x1Temp=0;
 						row=ValuesTable.NewRow();
 						if((decimal)pointsY[i11]!=0) y1Temp = (decimal)Math.Log( (double)(decimal)pointsY[i11] );
 						else MessageBox.Show("ошибка y не может быть =0");
-						row["x"]=1/o;
+						if(o!=0) x1Temp = 1/o;
+						else MessageBox.Show("ошибка х не может быть =0");
+						row["x"]=x1Temp;
 						row["y"]=y1Temp;
-						row["x^2"]=1/o * (1/o);
-						row["x*y"]=1/o * y1Temp;
+						row["x^2"]=x1Temp*x1Temp;
+						row["x*y"]=x1Temp*y1Temp;
 						row["y^2"]=y1Temp*y1Temp;
 						ValuesTable.Rows.Add(row);
 						i11++;
@@ -626,9 +632,8 @@ namespace GraficsFunctions
 			D = (decimal) Math.Pow((double)R,2);
 			// Elasticity as |b| times mean X over mean Y. It throws when SummaY is 0.
 			el = Math.Abs(b) * (SummaX/SummaY);
-			// The 0.0001 keeps the denominator nonzero when |R| = 1. If R^2 is above 0.9999, the
-			// root of a negative number gives NaN.
-			tr = (double) Math.Abs(R) * Math.Sqrt((double) (n-2)) / Math.Sqrt((double) 1 - Math.Pow((double)R,2) - 0.0001);
+			// The 0.0001 keeps the denominator nonzero when |R| = 1.
+			tr = (double) Math.Abs(R) * Math.Sqrt((double) (n-2)) / Math.Sqrt((double) 1 - Math.Pow((double)R,2) + 0.0001);
 			// Residual standard error with n-2 degrees of freedom, using SSE = Σy² - a·Σy - b·Σxy.
 			S = Math.Pow( ((double) SummaY2 - (double) a * (double) SummaY - (double) b * (double) SummaXY)/ (n-2),0.5);
 

@@ -181,7 +181,10 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
         {
@@ -193,6 +196,7 @@ namespace GraficsFunctions
             ArrayList al = new ArrayList();
             PointF p;
             decimal y1;
+            bool overflowShown = false;
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += step)
             {
                 if (x > step)
@@ -201,10 +205,10 @@ namespace GraficsFunctions
                     {
                         // The loop variable itself is rounded to 5 places, which changes the
                         // sampling grid for every later step.
-                        b = Decimal.Round(b, 5);
                         x = Decimal.Round(x, 5);
-                        // y = a * 10^(b/x); for example a = 2, b = 1, x = 0.5 gives 2 * 100 = 200.
-                        y1 = b / x;
+                        // y = a * 10^(b/x), with b rounded to 5 places for this sample only; for
+                        // example a = 2, b = 1, x = 0.5 gives 2 * 100 = 200.
+                        y1 = Decimal.Round(b, 5) / x;
                         y1 = Decimal.Round(y1,5);
                         // Math.Pow returns infinity rather than throwing for large exponents; the
                         // decimal cast on the next line then throws OverflowException, which is
@@ -215,15 +219,18 @@ namespace GraficsFunctions
                     }
                     catch(OverflowException ee)
                     {
-                        // One message box opens per failed sample, so a large overflowing region
-                        // can show many in a row.
-                        MessageBox.Show(ee.Message);
+                        // Only the first failed sample of a drawing shows its message; the rest are
+                        // left out quietly.
+                        if (!overflowShown)
+                            MessageBox.Show(ee.Message);
+                        overflowShown = true;
                     }
                 }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (al.Count < 2)
+                return new PointF[0];
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
-            // If every sample was skipped or overflowed, the list is empty and AddCurve receives
-            // too few points.
             gp.AddCurve((PointF[])al.ToArray(typeof(PointF)));
             return gp.PathPoints;
         }
@@ -268,7 +275,10 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
             
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
@@ -280,19 +290,25 @@ namespace GraficsFunctions
             PointF p;
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += step)
             {
-                // Only points with x greater than one pixel step are plotted, so the curve never
-                // starts at or left of zero.
-                if (x > step)
+                // The curve is plotted at every x; a sample whose value is past the decimal range,
+                // far outside the picture, is left out.
+                try
                 {
                     // y = a * e^(b*x), already shifted by MinY. Convert.ToDecimal throws
-                    // OverflowException for infinite or huge results, and nothing here catches it.
+                    // OverflowException for infinite or huge results.
                     y = (double)a * Math.Exp((double)(b * x)) - (double)grid.MinY;
                     y1=Convert.ToDecimal(y);
                     p = new PointF((float)(x - grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
                         PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
                     al.Add(p);
                 }
+                catch (OverflowException)
+                {
+                }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (al.Count < 2)
+                return new PointF[0];
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
             gp.AddCurve((PointF[])al.ToArray(typeof(PointF)));
             return gp.PathPoints;
@@ -338,7 +354,10 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
             
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
@@ -352,14 +371,23 @@ namespace GraficsFunctions
             {
                 if (x > step)
                 {
-                    // y = a * e^(b/x); the x > step guard keeps the divisor positive.
-                    y = (double)a * Math.Exp((double)(b /x)) - (double)grid.MinY;
-                    y1 = Convert.ToDecimal(y);
-                    p = new PointF((float)(x - grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
-                        PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
-                    al.Add(p);
+                    try
+                    {
+                        // y = a * e^(b/x); the x > step guard keeps the divisor positive.
+                        y = (double)a * Math.Exp((double)(b /x)) - (double)grid.MinY;
+                        y1 = Convert.ToDecimal(y);
+                        p = new PointF((float)(x - grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
+                            PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
+                        al.Add(p);
+                    }
+                    catch (OverflowException)
+                    {
+                    }
                 }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (al.Count < 2)
+                return new PointF[0];
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
             gp.AddCurve((PointF[])al.ToArray(typeof(PointF)));
             return gp.PathPoints;
@@ -405,7 +433,10 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
         {
@@ -416,7 +447,9 @@ namespace GraficsFunctions
             PointF p;
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += step)
             {
-                if (x > step)
+                // The curve is plotted at every x; a sample whose value is past the decimal range,
+                // far outside the picture, is left out.
+                try
                 {
                     // y = a + b * e^(-x); as x grows it approaches a.
                     y = (double)a + (double)b * Math.Exp((double)(-x)) - (double)grid.MinY;
@@ -425,7 +458,13 @@ namespace GraficsFunctions
                         PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
                     al.Add(p);
                 }
+                catch (OverflowException)
+                {
+                }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (al.Count < 2)
+                return new PointF[0];
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
             gp.AddCurve((PointF[])al.ToArray(typeof(PointF)));
             return gp.PathPoints;
@@ -471,7 +510,10 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
         {
@@ -482,7 +524,9 @@ namespace GraficsFunctions
             PointF p;
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += step)
             {
-                if (x > step)
+                // The curve is plotted at every x; a sample whose value is past the decimal range,
+                // far outside the picture, is left out.
+                try
                 {
                     // y = 1 / (a + b * e^(-x)); when the denominator reaches 0 the double result
                     // is infinite and the decimal conversion throws.
@@ -492,7 +536,13 @@ namespace GraficsFunctions
                         PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
                     al.Add(p);
                 }
+                catch (OverflowException)
+                {
+                }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (al.Count < 2)
+                return new PointF[0];
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
             gp.AddCurve((PointF[])al.ToArray(typeof(PointF)));
             return gp.PathPoints;
@@ -538,7 +588,10 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
         {
@@ -551,14 +604,23 @@ namespace GraficsFunctions
             {
                 if (x > step)
                 {
-                    // y = a * x^(b*x); x is always positive here, so the power stays real.
-                    y = (double)a * Math.Pow((double)x, (double)(b * x)) - (double)grid.MinY;
-                    y1 = Convert.ToDecimal(y);
-                    p = new PointF((float)(x - grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
-                        PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
-                    al.Add(p);
+                    try
+                    {
+                        // y = a * x^(b*x); x is always positive here, so the power stays real.
+                        y = (double)a * Math.Pow((double)x, (double)(b * x)) - (double)grid.MinY;
+                        y1 = Convert.ToDecimal(y);
+                        p = new PointF((float)(x - grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
+                            PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
+                        al.Add(p);
+                    }
+                    catch (OverflowException)
+                    {
+                    }
                 }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (al.Count < 2)
+                return new PointF[0];
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
             gp.AddCurve((PointF[])al.ToArray(typeof(PointF)));
             return gp.PathPoints;
@@ -604,7 +666,10 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
         {
@@ -617,14 +682,23 @@ namespace GraficsFunctions
             {
                 if (x > step)
                 {
-                    // y = a * x^b; for example a = 1, b = 2, x = 3 gives 9.
-                    y = (double)a * Math.Pow((double)x, (double)b) - (double)grid.MinY;
-                    y1 = Convert.ToDecimal(y);
-                    p = new PointF((float)(x - grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
-                        PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
-                    al.Add(p);
+                    try
+                    {
+                        // y = a * x^b; for example a = 1, b = 2, x = 3 gives 9.
+                        y = (double)a * Math.Pow((double)x, (double)b) - (double)grid.MinY;
+                        y1 = Convert.ToDecimal(y);
+                        p = new PointF((float)(x - grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
+                            PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
+                        al.Add(p);
+                    }
+                    catch (OverflowException)
+                    {
+                    }
                 }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (al.Count < 2)
+                return new PointF[0];
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
             gp.AddCurve((PointF[])al.ToArray(typeof(PointF)));
             return gp.PathPoints;
@@ -670,7 +744,10 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
         {
@@ -681,17 +758,24 @@ namespace GraficsFunctions
             PointF p;
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += step)
             {
-                if (x > step)
+                // The curve is plotted at every x; a sample whose value is past the decimal range
+                // or not a number, as a negative b gives at a fractional x, is left out.
+                try
                 {
-                    // y = a * b^x; a negative b with a fractional x gives NaN, and
-                    // Convert.ToDecimal throws on NaN.
+                    // y = a * b^x; for example a = 2, b = 0.5, x = 1 gives 1.
                     y = (double)a * Math.Pow((double)b, (double)x) - (double)grid.MinY;
                     y1 = Convert.ToDecimal(y);
                     p = new PointF((float)(x - grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
                         PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor));
                     al.Add(p);
                 }
+                catch (OverflowException)
+                {
+                }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (al.Count < 2)
+                return new PointF[0];
             System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
             gp.AddCurve((PointF[])al.ToArray(typeof(PointF)));
             return gp.PathPoints;

@@ -212,8 +212,9 @@ namespace GraficsFunctions
             inkrX = Decimal.Round(inkrX, 8);
             inkrY = Decimal.Round(inkrY, 8);
             //далее рассчитаем дополнительные значения для существования возможности изменять входные данные
-            IncresenmentX =(decimal) PicB.Width / (MaxX - MinX);
-            IncresenmentY = (decimal)PicB.Height/( MaxY - MinY);
+            // A zero range is taken as ten units, as the helpers draw it one unit per division.
+            IncresenmentX =(decimal) PicB.Width / (MaxX == MinX ? 10 : MaxX - MinX);
+            IncresenmentY = (decimal)PicB.Height/(MaxY == MinY ? 10 : MaxY - MinY);
             // Both helpers read IncresenmentX and IncresenmentY, so these must be set before they
             // run.
             DrawGridX(PicB, g);

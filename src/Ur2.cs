@@ -89,7 +89,10 @@ namespace GraficsFunctions
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
             // The whole curve is drawn as one blue line two pixels wide.
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
         }
         /// <summary>
         /// функция просчета точек
@@ -118,6 +121,9 @@ namespace GraficsFunctions
                         ));
                 }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (PointsF.Count < 2)
+                return new PointF[0];
             // The points go through a path curve and come back as its points, which DrawCurve then
             // smooths.
             GraphicsPath myPath = new GraphicsPath();

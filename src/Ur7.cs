@@ -89,7 +89,10 @@ namespace GraficsFunctions
         /// <param name="grid">сетка расчета</param>
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
         }
         /// <summary>
         /// функция просчета точек
@@ -126,6 +129,9 @@ namespace GraficsFunctions
                         ));
                 }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (PointsF.Count < 2)
+                return new PointF[0];
             // The points pass through a path curve, and its points are returned for DrawCurve to
             // smooth.
             GraphicsPath myPath = new GraphicsPath();

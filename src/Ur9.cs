@@ -90,7 +90,10 @@ namespace GraficsFunctions
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
             // The curve is drawn as one blue line two pixels wide.
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            PointF[] points = GetPathPointsF(PicB, grid);
+            if (points.Length > 1)
+                using (Pen pen = new Pen(Color.Blue, 2))
+                    g.DrawCurve(pen, points);
         }
         /// <summary>
         /// функция просчета точек
@@ -107,18 +110,25 @@ namespace GraficsFunctions
             // decimal to keep the steps exact.
             for (decimal x = grid.MinX - 1; x <= grid.MaxX + 1; x += shag)
             {
-                // Only positive x is plotted, so the curve starts just right of the y axis.
-                if (x > 0) 
+                // The curve is plotted at every x; a sample whose value is past the decimal range,
+                // far outside the picture, is left out.
+                try
                 {
-                    // The power is done in double and cast to decimal, so a large b*x overflows
-                    // decimal; for a = 2, b = 1, x = 2 the value is 200. y is subtracted from the
-                    // height because screen y grows downward.
+                    // The power is done in double and cast to decimal; for a = 2, b = 1, x = 2 the
+                    // value is 200. y is subtracted from the height because screen y grows
+                    // downward.
                     PointsF.Add(new PointF(
                         (float)(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor),
                         (float)(PicB.Height - (float)((a * (decimal)Math.Pow(10,(double)(b * x)) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor))
                         ));
                 }
+                catch (OverflowException)
+                {
+                }
             }
+            // With fewer than two points in view there is no curve to draw.
+            if (PointsF.Count < 2)
+                return new PointF[0];
             // The points pass through a path curve, and its points are returned for DrawCurve to
             // smooth.
             GraphicsPath myPath = new GraphicsPath();

@@ -54,6 +54,11 @@ namespace GraficsFunctions.Tests
             Assert.True(Is(bitmap, 55, 100, Color.Black));
             Assert.True(Is(bitmap, 100, 105, Color.Black));
             Assert.True(Is(bitmap, 100, 100, Color.White));
+
+            // Equal bounds are drawn as ten units of one division each.
+            Grid flat = new Grid(3, 3, -5, 5);
+            Paint(picture, g => flat.Draw(picture, g));
+            Assert.Equal(40m, flat.IncresenmentX);
         }
 
         [Fact]
@@ -74,16 +79,19 @@ namespace GraficsFunctions.Tests
 
         public static IEnumerable<object[]> Curves()
         {
-            return ManagerTests.Forms.Select(f => new object[] { f.Value.Item1, f.Key })
-                .Concat(new[] { new object[] { "Praymaya", "y=a+b*x" }, new object[] { "Giperbola", "y=a+b/x" } });
+            // The forms defined for every x are also drawn on a grid left of the y axis.
+            return ManagerTests.Forms.Select(f => new object[] { f.Value.Item1, f.Key, 1.5m })
+                .Concat(new[] { new object[] { "Praymaya", "y=a+b*x", 1.5m }, new object[] { "Giperbola", "y=a+b/x", 1.5m } })
+                .Concat(new[] { "y=a*10^(b*x)", "y=a*Exp(b*x)", "y=a+b*Exp(-x)", "y=1/(a+b*Exp(-x))", "y=a*b^x" }
+                    .Select(f => new object[] { ManagerTests.Forms[f].Item1, f, -5.5m }));
         }
 
         [Theory]
         [MemberData(nameof(Curves))]
-        public void CurveFollowsItsFormulaOnGridScale(string type, string form)
+        public void CurveFollowsItsFormulaOnGridScale(string type, string form, decimal minX)
         {
             // y up to 40 keeps every curve within the ±32767 px that libgdiplus can stroke.
-            Grid grid = new Grid(1.5m, 5.5m, 0, 40);
+            Grid grid = new Grid(minX, minX + 4, 0, 40);
             PictureBox picture = Picture(400, 200);
             Paint(picture, g => grid.Draw(picture, g));
             Grafik curve = (Grafik)Activator.CreateInstance(typeof(Grid).Assembly.GetType("GraficsFunctions." + type), 2m, 0.5m);
@@ -94,7 +102,7 @@ namespace GraficsFunctions.Tests
             // controls, so every third point is a sample.
             PointF[] points = (PointF[])ManagerTests.Member(curve, "GetPathPointsF", picture, grid);
             PointF p = points[points.Length / 6 * 3];
-            double x = (p.X - 15) / 100.0 + 1.5;
+            double x = (p.X - 15) / 100.0 + (double)minX;
             Assert.Equal(200 - (ManagerTests.Forms[form].Item2(x) * 5 + 15), p.Y, 1);
         }
 
@@ -117,6 +125,34 @@ namespace GraficsFunctions.Tests
             float x4 = (float)(3 * grid.IncresenmentX + grid.NachaloCoor);
             PointF near = points.Where((point, i) => i % 3 == 0).OrderBy(point => Math.Abs(point.X - x4)).First();
             Assert.Equal(400 - ((xy[7] - (double)grid.MinY) * (double)grid.IncresenmentY + 15), near.Y, 2.0);
+        }
+
+        [Theory]
+        [InlineData("Ur9", 1, 1, 0, 30)]
+        [InlineData("Ur11", 1, 1, 0, 80)]
+        [InlineData("Ur17", 1, -2, 0, 5)]
+        [InlineData("Ur3", 2, 0.5, -5, -1)]
+        [InlineData("Ur7", 2, 0.5, -5, -1)]
+        [InlineData("Ur10", 2, 0.5, -5, -1)]
+        public void CurveWithValuesPastDecimalOrNoneInViewDraws(string type, double a, double b, double minX, double maxX)
+        {
+            Grid grid = new Grid((decimal)minX, (decimal)maxX, 0, 40);
+            PictureBox picture = Picture(400, 200);
+            Grafik curve = (Grafik)Activator.CreateInstance(typeof(Grid).Assembly.GetType("GraficsFunctions." + type), (decimal)a, (decimal)b);
+            Paint(picture, g => { grid.Draw(picture, g); curve.Draw(picture, g, grid); });
+        }
+
+        [Fact]
+        public void HyperbolaBranchesAreNotJoinedAcrossAsymptote()
+        {
+            // 50 px per unit: x = 0 lies at column 215, where |1/x| is past the picture's y = ±4
+            // from column 203 to 227.
+            Grid grid = new Grid(-4, 4, -4, 4);
+            PictureBox picture = Picture(400, 400);
+            Paint(picture, g => grid.Draw(picture, g));
+            Bitmap bitmap = Paint(picture, g => new Giperbola(0, 1).Draw(picture, g, grid));
+            Assert.True(Count(bitmap, Color.Blue) > 0);
+            Assert.Equal(0, Enumerable.Range(205, 20).Sum(x => Enumerable.Range(0, 400).Count(y => Is(bitmap, x, y, Color.Blue))));
         }
 
         [Fact]

@@ -19,6 +19,14 @@ namespace GraficsFunctions.Tests
         }
 
         [Fact]
+        public void EqualValuesMakeOneInterval()
+        {
+            Gistogramma g = new Gistogramma(new[] { 4m, 4m, 4m });
+            Assert.Equal(1, g.M);
+            Assert.Equal(1m, g.GetMaxY());
+        }
+
+        [Fact]
         public void EmptySampleHasZeroRange()
         {
             Gistogramma g = new Gistogramma(new decimal[0]);

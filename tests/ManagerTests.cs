@@ -94,9 +94,11 @@ namespace GraficsFunctions.Tests
             for (double x = 1.5; x <= 6; x += 0.5)
                 xy.AddRange(new[] { x, Math.Round(Forms[name].Item2(x), 12) });
 
-            Grafik fit = Manager(xy.ToArray()).GetGrafic(name);
+            GraficksManadger m = Manager(xy.ToArray());
+            Grafik fit = m.GetGrafic(name);
 
             Assert.Equal(Forms[name].Item1, fit.GetType().Name);
+            Assert.False(double.IsNaN(m.tr));
             Assert.Equal(2.0, (double)(decimal)Member(fit, "a"), 6);
             Assert.Equal(0.5, (double)(decimal)Member(fit, "b"), 6);
         }
