@@ -45,7 +45,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            Name = "прямая";
+            Name = "гипербола";
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {

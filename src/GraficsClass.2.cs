@@ -54,7 +54,8 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            using (Pen pen = new Pen(Color.Blue, 2))
+                g.DrawCurve(pen, GetPathPointsF(PicB, grid));
         }
         public PointF[] GetPathPointsF(PictureBox PicB, Grid grid)
         {
@@ -120,7 +121,8 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB, grid));
+            using (Pen pen = new Pen(Color.Blue, 2))
+                g.DrawCurve(pen, GetPathPointsF(PicB, grid));
         }
         /// <summary>
         /// Identical in formula to Praymaya: y = a + b*x.
@@ -177,7 +179,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            this.Name = "прямая";
+            this.Name = "y=a*10^(b/x)";
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
@@ -203,9 +205,6 @@ namespace GraficsFunctions
                 {
                     try
                     {
-                        // The loop variable itself is rounded to 5 places, which changes the
-                        // sampling grid for every later step.
-                        x = Decimal.Round(x, 5);
                         // y = a * 10^(b/x), with b rounded to 5 places for this sample only; for
                         // example a = 2, b = 1, x = 0.5 gives 2 * 100 = 200.
                         y1 = Decimal.Round(b, 5) / x;
@@ -271,7 +270,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            this.Name = "прямая";
+            this.Name = "y=a*Exp(b*x)";
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
@@ -350,7 +349,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            this.Name = "прямая";
+            this.Name = "y=a*Exp(b/x)";
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
@@ -429,7 +428,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            this.Name = "прямая";
+            this.Name = "y=a+b*Exp(-x)";
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
@@ -506,7 +505,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            this.Name = "прямая";
+            this.Name = "y=1/(a+b*Exp(-x))";
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
@@ -584,7 +583,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            this.Name = "прямая";
+            this.Name = "y=a*x^(b*x)";
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
@@ -662,7 +661,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            this.Name = "прямая";
+            this.Name = "y=a*x^b";
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {
@@ -740,7 +739,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            this.Name = "прямая";
+            this.Name = "y=a*b^x";
         }
         public override void Draw(PictureBox PicB, Graphics g, Grid grid)
         {

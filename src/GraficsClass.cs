@@ -257,12 +257,14 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g)
         {
-            g.DrawCurve(new Pen(Color.Blue, 2), GetPathPointsF(PicB));
+            using (Pen pen = new Pen(Color.Blue, 2))
+                g.DrawCurve(pen, GetPathPointsF(PicB));
             if (IsCheket)
             {
                 Pen pen1 = new Pen(Color.Black);
                 pen1.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                 g.DrawCurve(pen1, GetPathPointsF(PicB));
+                pen1.Dispose();
             }
         }
         public override PointF[] GetPathPointsF(PictureBox PicB)
@@ -306,7 +308,8 @@ namespace GraficsFunctions
         }
         public override void Draw(PictureBox PicB, Graphics g)
         {
-            g.DrawCurve(new Pen(Color.Red, 2), GetPathPointsF(PicB));
+            using (Pen pen = new Pen(Color.Red, 2))
+                g.DrawCurve(pen, GetPathPointsF(PicB));
             if (IsCheket)
             {
                 Pen pen1 = new Pen(Color.Black);
@@ -314,6 +317,7 @@ namespace GraficsFunctions
                 // The check compares against null, but this class never returns null.
                 if(GetPathPointsF(PicB)!=null)
                 g.DrawCurve(pen1, GetPathPointsF(PicB));
+                pen1.Dispose();
             }
         }
         public override PointF[] GetPathPointsF(PictureBox PicB)

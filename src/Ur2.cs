@@ -77,7 +77,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            Name = "прямая";
+            Name = "y=1/(a+b*x)";
         }
         #endregion
         /// <summary>

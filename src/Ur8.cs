@@ -78,7 +78,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            Name = "прямая";
+            Name = "y=a+b*ln(x)";
         }
         #endregion
         /// <summary>

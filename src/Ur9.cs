@@ -78,7 +78,7 @@ namespace GraficsFunctions
         {
             this.a = a;
             this.b = b;
-            Name = "прямая";
+            Name = "y=a*10^(b*x)";
         }
         #endregion
         /// <summary>
