@@ -209,7 +209,7 @@ namespace GraficsFunctions
 					{
 						decimal x1Temp=0;
 						row=ValuesTable.NewRow();
-						if(o!=0) x1Temp = 1/((decimal)o);
+						if(o!=0) x1Temp = 1/o;
 						else MessageBox.Show("ошибка х не может быть =0");
 						row["x"]=x1Temp;
 						row["y"]=pointsY[i2];
@@ -228,7 +228,7 @@ namespace GraficsFunctions
 					{
 						decimal y1Temp=0;
 						row=ValuesTable.NewRow();
-						if((decimal)pointsY[i3]!=0) y1Temp = ((decimal)o/(decimal)pointsY[i3]);
+						if((decimal)pointsY[i3]!=0) y1Temp = (o/(decimal)pointsY[i3]);
 						else MessageBox.Show("ошибка y не может быть =0");
 						row["x"]=o;
 						row["y"]=y1Temp;
@@ -295,7 +295,7 @@ namespace GraficsFunctions
 						if((decimal)pointsY[i6]!=0) y1temp = ((decimal)pointsY[i6]);
 						else MessageBox.Show("ошибка y не может быть =0");
 						// Base-10 log is taken as ln x / ln 10. Example: x=100 gives 2.
-						x1Temp = (decimal)( Math.Log( (double)(decimal)o)/Math.Log(10) );
+						x1Temp = (decimal)( Math.Log( (double)o)/Math.Log(10) );
 						row["x"]=x1Temp;
 						row["y"]=y1temp;
 						row["x^2"]=x1Temp*x1Temp;
@@ -315,7 +315,7 @@ namespace GraficsFunctions
 						row=ValuesTable.NewRow();
 						if((decimal)pointsY[i7]!=0) y1temp = ((decimal)pointsY[i7]);
 						else MessageBox.Show("ошибка y не может быть =0");
-						x1Temp = (decimal) Math.Log( (double)(decimal)o );
+						x1Temp = (decimal) Math.Log( (double)o );
 						row["x"]=x1Temp;
 						row["y"]=y1temp;
 						row["x^2"]=x1Temp*x1Temp;
@@ -333,14 +333,13 @@ namespace GraficsFunctions
 					foreach(decimal o in pointsX)
 					{
 						decimal y1Temp=0;
-						decimal xTemp=o;
 						row=ValuesTable.NewRow();
 						if((decimal)pointsY[i8]!=0) y1Temp = (decimal)( Math.Log( (double)(decimal)pointsY[i8])/Math.Log(10) );
 						else MessageBox.Show("ошибка y не может быть =0");
-						row["x"]=xTemp;
+						row["x"]=o;
 						row["y"]=y1Temp;
-						row["x^2"]=xTemp*xTemp;
-						row["x*y"]=xTemp*y1Temp;
+						row["x^2"]=o*o;
+						row["x*y"]=o*y1Temp;
 						row["y^2"]=y1Temp*y1Temp;
 						ValuesTable.Rows.Add(row);
 						i8++;
@@ -357,8 +356,8 @@ namespace GraficsFunctions
 						decimal xTemp=o;
 						row=ValuesTable.NewRow();
 						y1Temp = (decimal)pointsY[i9];
-						y1Temp = (decimal)( Math.Log( (double)(decimal)y1Temp)/Math.Log(10) );
-						if(xTemp!=0) xTemp = 1/(decimal)xTemp;
+						y1Temp = (decimal)( Math.Log( (double)y1Temp)/Math.Log(10) );
+						if(xTemp!=0) xTemp = 1/xTemp;
 						else MessageBox.Show("ошибка х не может быть =0");
 						row["x"]=xTemp;
 						row["y"]=y1Temp;
@@ -481,7 +480,7 @@ namespace GraficsFunctions
 						decimal y1Temp=0;
 						decimal x1Temp = (decimal)(Math.Log((double)o));
 						row=ValuesTable.NewRow();
-						if((decimal)pointsY[i15]!=0) y1Temp = (decimal)(Math.Log((double)(decimal)(decimal)pointsY[i15]));
+						if((decimal)pointsY[i15]!=0) y1Temp = (decimal)(Math.Log((double)(decimal)pointsY[i15]));
 						else MessageBox.Show("ошибка y не может быть =0");
 						row["x"]=x1Temp;
 						row["y"]=y1Temp;
@@ -499,14 +498,13 @@ namespace GraficsFunctions
 					foreach(decimal o in pointsX)
 					{
 						decimal y1Temp=0;
-						decimal x1Temp = o;
 						row=ValuesTable.NewRow();
 						if((decimal)pointsY[i16]!=0) y1Temp = (decimal)( Math.Log( (double)(decimal)pointsY[i16])/Math.Log(10) );
 						else MessageBox.Show("ошибка y не может быть =0");
-						row["x"]=x1Temp;
+						row["x"]=o;
 						row["y"]=y1Temp;
-						row["x^2"]=x1Temp*x1Temp;
-						row["x*y"]=x1Temp*y1Temp;
+						row["x^2"]=o*o;
+						row["x*y"]=o*y1Temp;
 						row["y^2"]=y1Temp*y1Temp;
 						ValuesTable.Rows.Add(row);
 						i16++;
@@ -547,9 +545,7 @@ namespace GraficsFunctions
 				decimal summaY=0;
 				foreach(DataRow r in ValuesTable.Rows)
 				{
-					// Column lookup by name in DataRow is not case-sensitive here, so "Y" finds
-					// the "y" column.
-					summaY+=(decimal)r["Y"];
+					summaY+=(decimal)r["y"];
 				}
 				return summaY;
 			}
@@ -633,7 +629,7 @@ namespace GraficsFunctions
 			// Elasticity as |b| times mean X over mean Y. It throws when SummaY is 0.
 			el = Math.Abs(b) * (SummaX/SummaY);
 			// The 0.0001 keeps the denominator nonzero when |R| = 1.
-			tr = (double) Math.Abs(R) * Math.Sqrt((double) (n-2)) / Math.Sqrt((double) 1 - Math.Pow((double)R,2) + 0.0001);
+			tr = (double) Math.Abs(R) * Math.Sqrt((double) (n-2)) / Math.Sqrt(1 - Math.Pow((double)R,2) + 0.0001);
 			// Residual standard error with n-2 degrees of freedom, using SSE = Σy² - a·Σy - b·Σxy.
 			S = Math.Pow( ((double) SummaY2 - (double) a * (double) SummaY - (double) b * (double) SummaXY)/ (n-2),0.5);
 
@@ -727,7 +723,7 @@ namespace GraficsFunctions
 				
 			}
 
-			// Sample standard deviation with divisor n-1. Example: y = 1, 2, 3 gives sky=2 and
+			// Sample standard deviation with divisor n-1. Example: y = 1, 2, 3 gives skoY=2 and
 			// sigY=1.
 			sigX = (decimal) Math.Sqrt( (double)skoX / (n-1));	// Среднеквадратическое отклонение по х
 			sigY = (decimal) Math.Sqrt( (double)skoY / (n-1));	// Среднеквадратическое отклонение по у
