@@ -72,7 +72,7 @@ namespace GraficsFunctions
                     res = Ni[i];
             // Returns the largest relative frequency, not a count. Ni must be non-empty and n
             // non-zero.
-            res /= (decimal)n;
+            res /= n;
             return res;
         }
         public decimal GetMinY()//Минимальный элемент по OY 

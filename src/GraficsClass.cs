@@ -189,9 +189,7 @@ namespace GraficsFunctions
                 g.DrawString(CsisloY.ToString(), new Font("Arial", 12, FontStyle.Bold), new SolidBrush(Color.Blue), 0 - Xvozvrat - 2, PicB.Height - Convert.ToSingle(i + NachaloCoor) - 8);
                 CsisloY += inkrY;
             }
-            // The 15 px matches NachaloCoor, the margin that every line and curve point is offset
-            // by.
-            g.DrawLine(new Pen(Color.Black, 2), 0-Xvozvrat+15, 0,0-Xvozvrat+15, PicB.Height);
+            g.DrawLine(new Pen(Color.Black, 2), 0-Xvozvrat+Convert.ToSingle(NachaloCoor), 0,0-Xvozvrat+Convert.ToSingle(NachaloCoor), PicB.Height);
         }
 
         public override void Draw(PictureBox PicB, Graphics g)
@@ -213,8 +211,8 @@ namespace GraficsFunctions
             inkrY = Decimal.Round(inkrY, 8);
             //далее рассчитаем дополнительные значения для существования возможности изменять входные данные
             // A zero range is taken as ten units, as the helpers draw it one unit per division.
-            IncresenmentX =(decimal) PicB.Width / (MaxX == MinX ? 10 : MaxX - MinX);
-            IncresenmentY = (decimal)PicB.Height/(MaxY == MinY ? 10 : MaxY - MinY);
+            IncresenmentX = PicB.Width / (MaxX == MinX ? 10 : MaxX - MinX);
+            IncresenmentY = PicB.Height/(MaxY == MinY ? 10 : MaxY - MinY);
             // Both helpers read IncresenmentX and IncresenmentY, so these must be set before they
             // run.
             DrawGridX(PicB, g);

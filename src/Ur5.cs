@@ -116,8 +116,8 @@ namespace GraficsFunctions
                     // x = MinX maps to NachaloCoor pixels; y is taken from the height because
                     // screen y grows downward.
                     PointsF.Add(new PointF(
-                        (float)(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor),
-                        (float)(PicB.Height - (float)((a/(b + x) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor))
+                        ((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
+                        PicB.Height - (float)((a/(b + x) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor)
                         ));
                 }
             }

@@ -117,8 +117,8 @@ namespace GraficsFunctions
                     // the value is 1. y is subtracted from the height because screen y grows
                     // downward.
                     PointsF.Add(new PointF(
-                        (float)(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor),
-                        (float)(PicB.Height - (float)((a + b *(decimal)Math.Log((double)x,Math.E) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor))
+                        ((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
+                        PicB.Height - (float)((a + b *(decimal)Math.Log((double)x,Math.E) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor)
                         ));
                 }
             }

@@ -118,8 +118,8 @@ namespace GraficsFunctions
                     // value is 200. y is subtracted from the height because screen y grows
                     // downward.
                     PointsF.Add(new PointF(
-                        (float)(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor),
-                        (float)(PicB.Height - (float)((a * (decimal)Math.Pow(10,(double)(b * x)) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor))
+                        ((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
+                        PicB.Height - (float)((a * (decimal)Math.Pow(10,(double)(b * x)) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor)
                         ));
                 }
                 catch (OverflowException)
