@@ -61,21 +61,21 @@ namespace GraficsFunctions
         {
             // Step in data units equal to one pixel along X, so one point is sampled per pixel
             // column.
-            decimal increment = (decimal)1 / grid.IncresenmentX;
-            ArrayList points = new ArrayList();
+            decimal increment = 1 / grid.IncresenmentX;
+            ArrayList pointsRight = new ArrayList();
             ArrayList pointsLeft = new ArrayList();
             // Sampling starts and ends one data unit beyond the grid so the curve reaches the
             // picture edges.
-            decimal x = grid.MinX - (decimal)1;
-            while (x <= grid.MaxX+(decimal)1)
+            decimal x = grid.MinX - 1;
+            while (x <= grid.MaxX+1)
             {
                 // x equal to zero is skipped because b / x would throw DivideByZeroException for
                 // decimals.
                 if (x > 0)
-                    points.Add(new PointF(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor, (float)PicB.Height -
+                    pointsRight.Add(new PointF(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor, PicB.Height -
                         (float)((a + (b / x) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor)));
                 if (x < 0)
-                    pointsLeft.Add(new PointF(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor, (float)PicB.Height -
+                    pointsLeft.Add(new PointF(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor, PicB.Height -
                         (float)((a + (b / x) - grid.MinY) * grid.IncresenmentY + grid.NachaloCoor)));
                 x += increment;
             }
@@ -87,8 +87,8 @@ namespace GraficsFunctions
                 if (pointsLeft.Count > 1)
                     path.AddCurve((PointF[])pointsLeft.ToArray(typeof(PointF)));
                 path.StartFigure();
-                if (points.Count > 1)
-                    path.AddCurve((PointF[])points.ToArray(typeof(PointF)));
+                if (pointsRight.Count > 1)
+                    path.AddCurve((PointF[])pointsRight.ToArray(typeof(PointF)));
                 return path.PathPoints;
             }
         }

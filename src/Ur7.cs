@@ -104,8 +104,8 @@ namespace GraficsFunctions
             // The step is one pixel in x units, so a scale of 20 pixels per unit gives a step of
             // 0.05.
             decimal shag = 1 / grid.IncresenmentX;
-            double temp = 0;
-            decimal A;
+            double y = 0;
+            decimal y1;
             ArrayList PointsF = new ArrayList();
             // The range runs one unit beyond each edge so the curve reaches both borders; x stays
             // decimal to keep the steps exact.
@@ -117,15 +117,15 @@ namespace GraficsFunctions
 
                     // The log is done in double, because decimal has no logarithm; for a = 1, b =
                     // 2, x = 100 the value is 1 + 2*2 = 5 before MinY is subtracted.
-                    temp =  (double)( (double)a + (double)b * Math.Log10((double)x) - (double)grid.MinY) ;
+                    y = (double)a + (double)b * Math.Log10((double)x) - (double)grid.MinY;
                     // The result goes back to decimal to match the decimal scale and origin below;
                     // a very large or very small log overflows decimal here.
-                    A = Convert.ToDecimal(temp); 
+                    y1 = Convert.ToDecimal(y);
                     // x = MinX maps to NachaloCoor pixels; y is subtracted from the height because
                     // screen y grows downward.
                     PointsF.Add(new PointF(
-                        (float)(((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor),
-                        (float)(PicB.Height - (float)(A * grid.IncresenmentY + grid.NachaloCoor))
+                        ((float)x - (float)grid.MinX) * (float)grid.IncresenmentX + (float)grid.NachaloCoor,
+                        PicB.Height - (float)(y1 * grid.IncresenmentY + grid.NachaloCoor)
                         ));
                 }
             }
